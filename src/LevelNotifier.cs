@@ -1,0 +1,43 @@
+using UnityEngine;
+
+using CodeStage.AntiCheat.ObscuredTypes;
+
+using WellalorBoss;
+
+public class LevelNotifier : MonoBehaviour
+{
+  private Race race;
+
+  // Use this for initialization
+  void Start()
+  {
+    LevelManager.Instance.LevelChangedEvent += HandlelevelChangedEvent;
+  }
+
+  public static bool showLevel = false;
+
+  /// <summary>
+  /// Each level change pays 2000 gold; the popup opens now only in the car shop, otherwise
+  /// showLevel marks it pending.
+  /// </summary>
+  void HandlelevelChangedEvent(int obj)
+  {
+    var dm = DataModel.PlayerInfo;
+    dm.Gold += 2000;
+
+    if(Constants.Scenes.IsInCarShop())
+    {
+        WellalorBoss.Windows.Show(WindowType.LevelUpWindow);
+
+    }
+    else
+    {
+      showLevel = true;
+    }
+  }
+
+  void OnDestroy()
+  {
+    LevelManager.Instance.LevelChangedEvent -= HandlelevelChangedEvent;
+  }
+}
