@@ -1,6 +1,6 @@
 using UnityEngine;
 
-using ObreDor;
+using LaikaBoss;
 
 /// <summary>
 /// Character window manager - handles whether or not to load lucy's dialog after a few races or the start of the app. After 5 races this pop up shows.

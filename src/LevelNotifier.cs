@@ -2,7 +2,7 @@ using UnityEngine;
 
 using CodeStage.AntiCheat.ObscuredTypes;
 
-using WellalorBoss;
+using LaikaBoss;
 
 public class LevelNotifier : MonoBehaviour
 {
@@ -27,7 +27,7 @@ public class LevelNotifier : MonoBehaviour
 
     if(Constants.Scenes.IsInCarShop())
     {
-        WellalorBoss.Windows.Show(WindowType.LevelUpWindow);
+        LaikaBoss.Windows.Show(WindowType.LevelUpWindow);
 
     }
     else

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System;
 
-using WellalorBoss;
+using LaikaBoss;
 
 public class OneButtonWindow : MonoBehaviour
 {
@@ -15,7 +15,7 @@ public class OneButtonWindow : MonoBehaviour
   public static Window Show(string caption, string text, Texture texture = null)
   {
     // The button caption comes from the "OkKey" localization entry, with no action.
-    return Show(caption, text, Localization.Get("OkKey"), null, null);
+    return Show(caption, text, Localization.Get("OkKey"), null, texture);
   }
 
   public static Window Show(string caption, string text, string okButton, System.Action okAction = null, Texture texture = null)

@@ -41,7 +41,7 @@ public class RateMeController : MonoBehaviour {
 		if(RateCancelled){
 			return;
 		}
-		ObreDor.Windows.Show(ObreDor.WindowType.RateUs);
+		LaikaBoss.Windows.Show(LaikaBoss.WindowType.RateUs);
 	
 	}
 

@@ -2,7 +2,7 @@ using UnityEngine;
 
 using System;
 
-using WellalorBoss;
+using LaikaBoss;
 
 public class TwoButtonWindow : MonoBehaviour
 {
