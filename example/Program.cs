@@ -6,7 +6,7 @@ using System.Linq;
 using LaikaBoss;
 using UnityEngine;
 
-static class Program
+public static class Program
 {
   static readonly List<GameObject> scene = new List<GameObject>();
 
@@ -53,23 +53,7 @@ static class Program
 
   static string LoadScene()
   {
-    scene.Clear();
-    var root = Add<Windows>();
-    foreach (var type in Enum.GetValues<WindowType>())
-    {
-      var window = Add<Window>(type.ToString());
-      window.type = type;
-      window.gameObject.SetActive(false);
-      root.windows.Add(window);
-    }
-    var okWindow = root.windows.Find(w => w.type == WindowType.OkWindow);
-    var one = okWindow.gameObject.AddComponent<OneButtonWindow>();
-    var two = okWindow.gameObject.AddComponent<TwoButtonWindow>();
-    one.caption = two.caption = new GameObject("Caption").AddComponent<UILabel>();
-    one.text = two.text = new GameObject("Text").AddComponent<UILabel>();
-    one.okButton = two.okButton = new GameObject("OkButton").AddComponent<UILabel>();
-    two.cancelButton = new GameObject("CancelButton").AddComponent<UILabel>();
-    one.avaTexture = two.avaTexture = new GameObject("AvaTexture").AddComponent<UITexture>();
+    LoadWindows();
     Add<LevelManager>();
     Add<UserActionsManager>();
     if (Application.loadedLevelName == "MainMenu")
@@ -88,7 +72,30 @@ static class Program
     return Application.loadedLevelName;
   }
 
-  static T Add<T>(string name = null) where T : Component, new()
+  // Every scene's windows, as its scene file holds them: a root with one inactive window a type.
+  public static Windows LoadWindows()
+  {
+    scene.Clear();
+    var root = Add<Windows>();
+    foreach (var type in Enum.GetValues<WindowType>())
+    {
+      var window = Add<Window>(type.ToString());
+      window.type = type;
+      window.gameObject.SetActive(false);
+      root.windows.Add(window);
+    }
+    var okWindow = root.windows.Find(w => w.type == WindowType.OkWindow);
+    var one = okWindow.gameObject.AddComponent<OneButtonWindow>();
+    var two = okWindow.gameObject.AddComponent<TwoButtonWindow>();
+    one.caption = two.caption = new GameObject("Caption").AddComponent<UILabel>();
+    one.text = two.text = new GameObject("Text").AddComponent<UILabel>();
+    one.okButton = two.okButton = new GameObject("OkButton").AddComponent<UILabel>();
+    two.cancelButton = new GameObject("CancelButton").AddComponent<UILabel>();
+    one.avaTexture = two.avaTexture = new GameObject("AvaTexture").AddComponent<UITexture>();
+    return root;
+  }
+
+  public static T Add<T>(string name = null) where T : Component, new()
   {
     var gameObject = new GameObject(name ?? typeof(T).Name);
     scene.Add(gameObject);
