@@ -19,7 +19,7 @@ public static class Program
     while ((line = Console.ReadLine()) != null)
     {
       var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-      GameObject target = null;
+      var target = words.Length == 2 ? scene.Find(o => o.name == words[0]) : null;
       if (line.Trim() == "Escape")
       {
         Input.keyUp = KeyCode.Escape;
@@ -31,7 +31,7 @@ public static class Program
         Application.LoadLevel(words[1]);
         loaded = null;
       }
-      else if (words.Length == 2 && (target = scene.Find(o => o.name == words[0])) != null)
+      else if (target != null)
       {
         target.SendMessage(words[1]);
       }
