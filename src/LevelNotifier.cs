@@ -11,7 +11,7 @@ public class LevelNotifier : MonoBehaviour
   // Use this for initialization
   void Start()
   {
-    LevelManager.Instance.LevelChangedEvent += HandlelevelChangedEvent;
+    LevelManager.Instance.LevelChangedEvent += HandleLevelChangedEvent;
   }
 
   public static bool showLevel = false;
@@ -20,10 +20,9 @@ public class LevelNotifier : MonoBehaviour
   /// Each level change pays 2000 gold; the popup opens now only in the car shop, otherwise
   /// showLevel marks it pending.
   /// </summary>
-  void HandlelevelChangedEvent(int obj)
+  void HandleLevelChangedEvent(int level)
   {
-    var dm = DataModel.PlayerInfo;
-    dm.Gold += 2000;
+    DataModel.PlayerInfo.Gold += 2000;
 
     if(Constants.Scenes.IsInCarShop())
     {
@@ -38,6 +37,6 @@ public class LevelNotifier : MonoBehaviour
 
   void OnDestroy()
   {
-    LevelManager.Instance.LevelChangedEvent -= HandlelevelChangedEvent;
+    LevelManager.Instance.LevelChangedEvent -= HandleLevelChangedEvent;
   }
 }
