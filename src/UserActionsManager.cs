@@ -12,12 +12,12 @@ public class UserActionsManager : SaveableMonobehaviour
     Instance = this;
   } 
 
-  public void RegisterEvent(UserActionCategory action, float count)
+  public void RegisterEvent(UserActionCategory category, float count)
   {
     foreach(var item in userActions)
     {
       // Only a status change marks data as changed; progress alone does not.
-      if(UpdateProgress(item, action, count))
+      if(UpdateProgress(item, category, count))
       {
         MarkAsChanged();
       }
