@@ -56,8 +56,7 @@ public class UserAction : SerializableClass
     {
       var text = Localization.Get(id);
       // {0} gets requirement and {1} gets progress, both truncated, so 9.8 shows as 9.
-      var resultText = String.Format(text, (int) requirement, (int) progress);
-      return resultText;
+      return String.Format(text, (int) requirement, (int) progress);
     }
   }
 
@@ -66,8 +65,7 @@ public class UserAction : SerializableClass
     get
     {
       var text = Localization.Get(id + "Desc");
-      var resultText = String.Format(text, (int) requirement, (int) progress);
-      return resultText;
+      return String.Format(text, (int) requirement, (int) progress);
     }
   }
 
